@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using Talrotro.FunctionBuilder.Common.Tuples;
+using Talrotro.FunctionBuilder.DerivativesService.Enumerations;
+
+namespace Talrotro.FunctionBuilder.DerivativesService
+{
+    /// <summary>
+    /// One cached set of source and market-type lists for a currency pair; any list may be null if
+    /// not filled.
+    /// </summary>
+    internal class FxSpotAndForwardSourcesCacheEntry
+    {
+        internal List<KeyDescriptionTuple> CommonSources { get; set; }
+        internal List<KeyDescriptionTuple> SpotSources { get; set; }
+        internal List<KeyDescriptionTuple> ForwardSources { get; set; }
+        internal List<FxMarketTypeEnum> MarketTypes { get; set; }
+    }
+}
