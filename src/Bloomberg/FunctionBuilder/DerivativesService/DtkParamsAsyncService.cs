@@ -4,6 +4,7 @@ using System.Linq;
 using Bloomberg.FunctionBuilder.Common;
 using Bloomberg.FunctionBuilder.Common.Interfaces;
 using Bloomberg.FunctionBuilder.Common.Tuples;
+using Bloomberg.FunctionBuilder.DerivativesService.Interfaces;
 
 namespace Bloomberg.FunctionBuilder.DerivativesService
 {
@@ -12,7 +13,7 @@ namespace Bloomberg.FunctionBuilder.DerivativesService
     /// service interface. The data is static and in memory; the asynchrony only moves the
     /// dictionary lookup off the calling thread.
     /// </summary>
-    public class DtkParamsAsyncService : DtkServiceBase, IAsyncService<string, IEnumerable<KeyDescriptionTuple>>
+    public class DtkParamsAsyncService : DtkServiceBase, IAsyncService<string, IEnumerable<KeyDescriptionTuple>>, IDtkParamsAsyncService
     {
         /// <summary>
         /// Parameters for script ("BLAN") and security ("CUSIP") deals. The field and its elements

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Bloomberg.FunctionBuilder.Common.Async;
-using Bloomberg.FunctionBuilder.Common.Factories;
 using Bloomberg.FunctionBuilder.Common.Interfaces;
 
 using Bloomberg.FunctionBuilder.Common.Tuples;
@@ -11,8 +10,8 @@ using Bloomberg.FunctionBuilder.DerivativesService.Enumerations;
 using Bloomberg.FunctionBuilder.Metadata.Data.Interfaces;
 using Bloomberg.FunctionBuilder.Metadata.Elements.Interfaces;
 using Bloomberg.FunctionBuilder.Metadata.Interfaces;
-using Bloomberg.Services.FxToolkitServices.FwdApiService;
-using Bloomberg.Services.FxToolkitServices.FwdApiService.FwdApiServiceSchema;
+using Bloomberg.FunctionBuilder.DerivativesService.ApiService;
+using Bloomberg.FunctionBuilder.DerivativesService.FXAP.Schema;
 
 namespace Bloomberg.FunctionBuilder.DerivativesService
 {
@@ -38,7 +37,7 @@ namespace Bloomberg.FunctionBuilder.DerivativesService
             // All three conditions must hold before any lookup: a recognised current parameter, a
             // CurrencyPair parameter, and at least one value in it. Otherwise the empty set is
             // returned immediately.
-            if (currentParameter != CurrentParameterEnum.None
+            if (currentParameter != CurrentParameterEnum.Unknown
                 && currencyPairParam != null
                 && functionData.Parameters[currencyPairParam].Values.Any()
                 )
@@ -98,6 +97,12 @@ namespace Bloomberg.FunctionBuilder.DerivativesService
         /// <returns></returns>
         public IEnumerable<KeyDescriptionTuple> EndGetValuesOfSet(IAsyncResult asyncResult)
         {
+            // A cache hit or an invalid pair gives an immediate result, which carries its values.
+            if (asyncResult is GenericAsyncResult<IEnumerable<KeyDescriptionTuple>> immediateResult)
+            {
+                return immediateResult.Result;
+            }
+
             // cast statement required (Tuple<string (mnemonic), CurrentParameterEnum>)
             object paramState;
             // paramState is the state object passed to BeginGetMarketInfo, so it carries the
@@ -119,7 +124,7 @@ namespace Bloomberg.FunctionBuilder.DerivativesService
 
                     if (cacheEntry != null)
                     {
-                        // Item2 selects which list is returned; an Item2 of None, or any value not
+                        // Item2 selects which list is returned; an Item2 of Unknown, or any value not
                         // matched below, falls through to the empty set even though the cache
                         // entry was built.
                         switch (localParamState.Item2)

@@ -12,7 +12,7 @@ using Bloomberglp.Blpapi;
 
 namespace Bloomberg.FunctionBuilder.DerivativesService.ApiService
 {
-    public class LocalApiService : LocalBaseApiService
+    public class LocalApiService : LocalBaseApiService, ILocalFwdService
     {
         // Constructor
 

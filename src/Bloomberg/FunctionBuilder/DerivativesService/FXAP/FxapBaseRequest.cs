@@ -7,20 +7,21 @@ using Bloomberg.FunctionBuilder.DerivativesService.Enumerations;
 using Bloomberg.FunctionBuilder.DerivativesService.FXAP.Cache;
 using Bloomberg.FunctionBuilder.DerivativesService.FXAP.Enumerations;
 using Bloomberg.FunctionBuilder.DerivativesService.FXAP.Schema;
+using Bloomberg.FunctionBuilder.DerivativesService.Interfaces;
 using Bloomberg.FunctionBuilder.Metadata.Data.Interfaces;
 using Bloomberg.FunctionBuilder.Common.Tuples;
 
 namespace Bloomberg.FunctionBuilder.DerivativesService.FXAP
 {
-    public abstract class FxapBaseRequest
+    public abstract partial class FxapBaseRequest
     {
         #region Protected & Internal Properties
 
         /// <summary>
         /// One service instance per request object, bound to the fxap service name and the
-        /// FxMarketInfoRequest operation.
+        /// FxMarketInfoRequest operation, until an injected LocalFwdService replaces it.
         /// </summary>
-        protected readonly LocalApiService _fwdService = new LocalApiService(new LocalApiServiceConfig("//blp/fxap", "FxMarketInfoRequest"));
+        protected ILocalFwdService _fwdService = new LocalApiService(new LocalApiServiceConfig("//blp/fxap", "FxMarketInfoRequest"));
 
         /// <summary>
         /// Shared across all request instances and threads, with keys compared ignoring case.

@@ -72,6 +72,12 @@ namespace Bloomberg.FunctionBuilder.DerivativesService.FXAP
 
         public IEnumerable<KeyDescriptionTuple> EndGetValuesOfSet(IAsyncResult asyncResult)
         {
+            // A cache hit or an invalid pair gives an immediate result, which carries its values.
+            if (asyncResult is GenericAsyncResult<IEnumerable<KeyDescriptionTuple>> immediateResult)
+            {
+                return immediateResult.Result;
+            }
+
             // A timed-out request returns null caller state, and the string test below then falls
             // through to the empty set.
             var response = _fwdService.EndGetMarketInfo(asyncResult, out var callerState);

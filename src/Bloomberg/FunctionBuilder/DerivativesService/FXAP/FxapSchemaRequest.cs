@@ -2,7 +2,7 @@ using System;
 using System.Threading.Tasks;
 using Bloomberg.FunctionBuilder.Metadata.Interfaces;
 using System.Collections.Generic;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Linq;
 using Bloomberg.FunctionBuilder.ParamsService;
 using Bloomberglp.Blpapi;
@@ -26,22 +26,19 @@ namespace Bloomberg.FunctionBuilder.DerivativesService.FXAP
             }
         }
 
-        /// <summary>
-        /// This list is shared by every call and is never cleared, so each call adds to the
-        /// parameters collected before.
-        /// </summary>
-        private List<FunctionParameter> _functionParameters = new List<FunctionParameter>();
         #region Implementation of IFunctionParamsService
 
         public Task<IEnumerable<FunctionParameter>> PromiseGetFunctionParameters(string functionId, string preceedingParameterValue = null)
         {
             // With a null filter, CollectParameters is passed no predicate for the elements.
             Predicate<Element> filter = null;
+            // Each call collects into its own list.
+            var functionParameters = new List<FunctionParameter>();
 
             ResponseMessageHandler parser = msg =>
             {
                 var functionElement = msg.AsElement.GetElement("overrideSchema");
-                ParamsService.BaseParamsService.CollectParameters(_functionParameters, functionElement, filter, "");
+                ParamsService.BaseParamsService.CollectParameters(functionParameters, functionElement, filter, "");
             };
 
             return _paramsService
@@ -50,7 +47,7 @@ namespace Bloomberg.FunctionBuilder.DerivativesService.FXAP
                     functionId,
                     req => req.GetElement("functionName").SetValue(functionId),
                     parser)
-                .ContinueWith(t => _functionParameters.AsEnumerable());
+                .ContinueWith(t => functionParameters.AsEnumerable());
         }
         #endregion
     }

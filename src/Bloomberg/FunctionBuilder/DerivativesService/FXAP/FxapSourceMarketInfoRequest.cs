@@ -77,6 +77,12 @@ namespace Bloomberg.FunctionBuilder.DerivativesService.FXAP
 
         public IEnumerable<KeyDescriptionTuple> EndGetValuesOfSet(IAsyncResult asyncResult)
         {
+            // A cache hit or an invalid pair gives an immediate result, which carries its values.
+            if (asyncResult is GenericAsyncResult<IEnumerable<KeyDescriptionTuple>> immediateResult)
+            {
+                return immediateResult.Result;
+            }
+
             // After a timeout the caller state comes back null, so the type test below fails and
             // the empty set is returned.
             var response = _fwdService.EndGetMarketInfo(asyncResult, out var callerState);

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
-using Talrotro.FunctionBuilder.Common.Tuples;
-using Talrotro.FunctionBuilder.DerivativesService.Enumerations;
+using Bloomberg.FunctionBuilder.Common.Tuples;
+using Bloomberg.FunctionBuilder.DerivativesService.Enumerations;
 
-namespace Talrotro.FunctionBuilder.DerivativesService
+namespace Bloomberg.FunctionBuilder.DerivativesService
 {
     /// <summary>
     /// One cached set of source and market-type lists for a currency pair; any list may be null if

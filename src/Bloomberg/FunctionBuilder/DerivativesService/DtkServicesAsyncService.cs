@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Talrotro.FunctionBuilder.Common.Interfaces;
-using Talrotro.FunctionBuilder.Common.Tuples;
+using Bloomberg.FunctionBuilder.Common.Interfaces;
+using Bloomberg.FunctionBuilder.Common.Tuples;
 
-namespace Talrotro.FunctionBuilder.DerivativesService
+namespace Bloomberg.FunctionBuilder.DerivativesService
 {
     /// <summary>
     /// Lists the available tools; the key passed in is ignored because the list does not depend on

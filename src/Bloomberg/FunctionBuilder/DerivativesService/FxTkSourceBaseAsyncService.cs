@@ -3,13 +3,13 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 
-using Talrotro.FunctionBuilder.Common.Tuples;
-using Talrotro.FunctionBuilder.DerivativesService.Enumerations;
-using Talrotro.FunctionBuilder.Metadata.Data.Interfaces;
-using Talrotro.Services.FxToolkitServices.FwdApiService;
-using Talrotro.Services.FxToolkitServices.FwdApiService.FwdApiServiceSchema;
+using Bloomberg.FunctionBuilder.Common.Tuples;
+using Bloomberg.FunctionBuilder.DerivativesService.Enumerations;
+using Bloomberg.FunctionBuilder.Metadata.Data.Interfaces;
+using Bloomberg.FunctionBuilder.DerivativesService.ApiService;
+using Bloomberg.FunctionBuilder.DerivativesService.FXAP.Schema;
 
-namespace Talrotro.FunctionBuilder.DerivativesService
+namespace Bloomberg.FunctionBuilder.DerivativesService
 {
 
     /// <summary>
@@ -23,7 +23,7 @@ namespace Talrotro.FunctionBuilder.DerivativesService
         /// <summary>
         /// The fwd service instance used for accessing the FXTk underlling service.
         /// </summary>
-        protected readonly FwdService _fwdService = new FwdService();
+        protected readonly LocalApiService _fwdService = new LocalApiService(new LocalApiServiceConfig("//blp/fxap", "FxMarketInfoRequest"));
 
         /// <summary>
         /// The empty KeyDescriptionTuple array.
@@ -398,7 +398,7 @@ namespace Talrotro.FunctionBuilder.DerivativesService
             // Several forward markets can share a type, so types are de-duplicated before the
             // checks below.
             var marketTypes = marketInfoResponse.ForwardMarkets.Select(mc => mc.FxMarketType).Distinct().ToList();
-            if (marketTypes.Any(mt => mt == MarketTypeEnum.ONSHORE))
+            if (marketTypes.Any(mt => mt == MarketTypeEnum.Onshore))
             {
                 output.Add(FxMarketTypeEnum.Onshore);
             }
@@ -406,7 +406,7 @@ namespace Talrotro.FunctionBuilder.DerivativesService
             {
                 output.Add(FxMarketTypeEnum.NDF);
             }
-            if (marketTypes.Any(mt => mt == MarketTypeEnum.OFFSHORE))
+            if (marketTypes.Any(mt => mt == MarketTypeEnum.Offshore))
             {
                 // Offshore is offered only alongside Onshore. Offshore without Onshore clears the
                 // whole list, NDF included. For example, {ONSHORE, OFFSHORE, NDF} gives [Onshore,

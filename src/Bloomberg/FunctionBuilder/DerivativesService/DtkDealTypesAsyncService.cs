@@ -1,16 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Talrotro.FunctionBuilder.Common.Interfaces;
-using Talrotro.FunctionBuilder.Common.Tuples;
+using Bloomberg.FunctionBuilder.Common.Interfaces;
+using Bloomberg.FunctionBuilder.Common.Tuples;
+using Bloomberg.FunctionBuilder.DerivativesService.Interfaces;
 
-namespace Talrotro.FunctionBuilder.DerivativesService
+namespace Bloomberg.FunctionBuilder.DerivativesService
 {
     /// <summary>
     /// Returns the deal types a given tool supports, keyed by the tool keys also listed by
     /// DtkServicesAsyncService.
     /// </summary>
-    public class DtkDealTypesAsyncService : DtkServiceBase, IAsyncService<string, IEnumerable<KeyDescriptionTuple>>
+    public class DtkDealTypesAsyncService : DtkServiceBase, IAsyncService<string, IEnumerable<KeyDescriptionTuple>>, IDtkDealTypesAsyncService
     {
         /// <summary>
         /// Public, static and mutable, so any change here is seen by every instance; GetResults

@@ -1,14 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Talrotro.FunctionBuilder.Common.Interfaces;
-using Talrotro.FunctionBuilder.Common.Tuples;
-using Talrotro.FunctionBuilder.DerivativesService.Enumerations;
-using Talrotro.FunctionBuilder.Metadata.Data.Interfaces;
-using Talrotro.FunctionBuilder.Metadata.Interfaces;
+using Bloomberg.FunctionBuilder.Common.Interfaces;
+using Bloomberg.FunctionBuilder.Common.Tuples;
+using Bloomberg.FunctionBuilder.DerivativesService.Enumerations;
+using Bloomberg.FunctionBuilder.Metadata.Data.Interfaces;
+using Bloomberg.FunctionBuilder.Metadata.Interfaces;
 
 
-namespace Talrotro.FunctionBuilder.DerivativesService
+namespace Bloomberg.FunctionBuilder.DerivativesService
 {
     /// <summary>
     /// Offers the market types for the currency pair in the function's CurrencyPair parameter, from
@@ -58,9 +58,15 @@ namespace Talrotro.FunctionBuilder.DerivativesService
 
         public IEnumerable<KeyDescriptionTuple> EndGetValuesOfSet(IAsyncResult asyncResult)
         {
+            // A cache hit or an invalid pair gives an immediate result, which carries its values.
+            if (asyncResult is Common.Async.GenericAsyncResult<IEnumerable<KeyDescriptionTuple>> immediateResult)
+            {
+                return immediateResult.Result;
+            }
+
             var wcfResponse = _fwdService.EndGetMarketInfo(asyncResult, out var avialableState);
-            // An immediate cached result carries the function data, not a string, as its state, so
-            // it falls through to the empty set here.
+            // A timed-out request comes back with null state, so it falls through to the empty set
+            // here.
             if (avialableState is string ccyPair &&
                 !string.IsNullOrWhiteSpace(ccyPair) &&
                 wcfResponse?.SpotContributors != null && wcfResponse.ForwardMarkets != null)
