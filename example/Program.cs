@@ -70,7 +70,7 @@ namespace Example
                         foreach (var functionId in rest)
                         {
                             Console.WriteLine($"{functionId}:");
-                            foreach (var parameter in container.Resolve<IFunctionParamsService>().PromiseGetFunctionParameters(functionId).Result)
+                            foreach (var parameter in container.Resolve<IFunctionParamsService>().PromiseGetFunctionParameters(functionId).GetAwaiter().GetResult())
                             {
                                 Console.WriteLine($"  {parameter.Id,-24} {parameter.Description}");
                             }

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -39,6 +40,33 @@ namespace FunctionBuilder.Tests
 
             exception = Assert.Throws<ApiServiceException>(() => Service("//blp/none").GetMarketInfo("EURUSD"));
             Assert.Equal(ApiServiceExceptionReasonEnum.OpenServiceFailed, exception.ApiServiceExceptionReason);
+        }
+
+        [Fact]
+        public void AFailedRequestStopsItsSessionAndALateReplyIsAnError()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var service = Service();
+            service.Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+
+            var request = service.BeginGetMarketInfo("EURUSD");
+            using (var client = listener.AcceptTcpClient())
+            {
+                client.ReceiveTimeout = 3000;
+                var reader = new BinaryReader(client.GetStream());
+                reader.ReadString();
+                new BinaryWriter(client.GetStream()).Write("<serviceOpenFailure />");
+                Assert.Throws<ApiServiceException>(() => service.EndGetMarketInfo(request, out _));
+                Assert.Throws<EndOfStreamException>(() => reader.ReadString());
+            }
+
+            request = service.BeginGetMarketInfo("EURUSD");
+            using (listener.AcceptTcpClient())
+            {
+                Assert.Throws<ApiServiceException>(() => service.EndGetMarketInfo(request, out _));
+            }
+            listener.Stop();
         }
     }
 }

@@ -1,6 +1,12 @@
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading.Tasks;
+using Bloomberg.FunctionBuilder.DerivativesService.ApiService.Common;
+using Bloomberg.FunctionBuilder.DerivativesService.ApiService.Enumerations;
+using Bloomberg.FunctionBuilder.DerivativesService.FXAP;
 using Bloomberg.FunctionBuilder.Metadata.Interfaces;
+using Bloomberg.FunctionBuilder.ParamsService;
 using Example;
 using Unity;
 using Xunit;
@@ -18,6 +24,19 @@ namespace FunctionBuilder.Tests
             Assert.Equal(new[] { "CurrencyPair", "Settlement.Date", "Settlement.Convention", "Notional" }, parameters.Select(p => p.Id));
             Assert.Equal("Date convention", parameters[2].Description);
             Assert.Equal(new[] { "CurrencyPair" }, (await schema.PromiseGetFunctionParameters("FXSPOT")).Select(p => p.Id));
+        }
+
+        [Fact]
+        public async Task AFailedRequestIsAnErrorAndNotAnEmptySchema()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var freePort = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+
+            var schema = new FxapSchemaRequest { BaseParamsService = new BaseParamsService { Port = freePort } };
+            var exception = await Assert.ThrowsAsync<ApiServiceException>(() => schema.PromiseGetFunctionParameters("FXFWD"));
+            Assert.Equal(ApiServiceExceptionReasonEnum.StartSessionFailed, exception.ApiServiceExceptionReason);
         }
     }
 }

@@ -65,8 +65,7 @@ namespace Bloomberg.FunctionBuilder.DerivativesService
             }
 
             var wcfResponse = _fwdService.EndGetMarketInfo(asyncResult, out var avialableState);
-            // A timed-out request comes back with null state, so it falls through to the empty set
-            // here.
+            // A timeout, like a failed session start or service open, has thrown ApiServiceException.
             if (avialableState is string ccyPair &&
                 !string.IsNullOrWhiteSpace(ccyPair) &&
                 wcfResponse?.SpotContributors != null && wcfResponse.ForwardMarkets != null)

@@ -109,7 +109,7 @@ namespace Bloomberg.FunctionBuilder.DerivativesService
             // upper-cased mnemonic and the parameter that started the request.
             MarketInfoResponse resp = _fwdService.EndGetMarketInfo(asyncResult, out paramState);
 
-            // IMPLEMENTATION NOTE: null check bypasses handling of a reliability event (timeout or communication failure).
+            // A timeout, like a failed session start or service open, has thrown ApiServiceException.
             if (resp != null && paramState is Tuple<string, CurrentParameterEnum>)
             {
                 Tuple<string, CurrentParameterEnum> localParamState = (Tuple<string, CurrentParameterEnum>)paramState;

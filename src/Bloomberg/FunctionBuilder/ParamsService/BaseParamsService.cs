@@ -33,13 +33,13 @@ namespace Bloomberg.FunctionBuilder.ParamsService
             return Task.Factory.StartNew(() =>
             {
                 var session = new Session(new SessionOptions { ServerHost = Host, ServerPort = Port });
-                if (!session.Start())
-                {
-                    throw new ApiServiceException(ApiServiceExceptionReasonEnum.StartSessionFailed, "Failed to start session.");
-                }
-
                 try
                 {
+                    if (!session.Start())
+                    {
+                        throw new ApiServiceException(ApiServiceExceptionReasonEnum.StartSessionFailed, "Failed to start session.");
+                    }
+
                     if (!session.OpenService(ServiceUri))
                     {
                         throw new ApiServiceException(ApiServiceExceptionReasonEnum.OpenServiceFailed,

@@ -35,15 +35,15 @@ namespace Bloomberg.FunctionBuilder.DerivativesService.ApiService
             {
                 // The cast succeeds only for results made by BeginGetMarketInfo.
                 var task = (Task<MarketInfoResponse>)iar;
-                // Waits at most 2 seconds; a late reply yields an empty response and null state,
-                // and the task keeps running in the background.
+                // Waits at most 2 seconds; a late reply throws ApiServiceException, and the task
+                // keeps running in the background.
                 if (task.Wait(2000))
                 {
                     callerState = task.AsyncState;
                     return task.Result;
                 }
                 callerState = null;
-                return new MarketInfoResponse();
+                throw new ApiServiceException("The market info request timed out.");
             }
             catch (AggregateException ae)
             {
@@ -70,40 +70,42 @@ namespace Bloomberg.FunctionBuilder.DerivativesService.ApiService
             var so = new SessionOptions { ServerHost = Host, ServerPort = Port };
             var session = new Session(so);
 
-            if (!session.Start())
+            try
             {
-                // On failure here and at OpenService the session is left unstopped.
-                throw new ApiServiceException(ApiServiceExceptionReasonEnum.StartSessionFailed, "Failed to start session.");
-            }
+                if (!session.Start())
+                {
+                    throw new ApiServiceException(ApiServiceExceptionReasonEnum.StartSessionFailed, "Failed to start session.");
+                }
 
-            if (!session.OpenService(ServiceName))
+                if (!session.OpenService(ServiceName))
+                {
+                    throw new ApiServiceException(ApiServiceExceptionReasonEnum.OpenServiceFailed,
+                        $"Failed to open service '{ServiceName ?? "NULL"}'.");
+                }
+
+                var service = session.GetService(ServiceName);
+
+                var request = service.CreateRequest(RequestName);
+                var cid = new CorrelationID();
+
+                request.GetElement("iso1").SetValue(iso1);
+
+                // iso2 is optional; a blank value leaves the element unset.
+                if (!string.IsNullOrWhiteSpace(iso2))
+                {
+                    request.GetElement("iso2").SetValue(iso2);
+                }
+
+                session.SendRequest(request, cid);
+
+                return EventLoop(session);
+            }
+            finally
             {
-                throw new ApiServiceException(ApiServiceExceptionReasonEnum.OpenServiceFailed,
-                    $"Failed to open service '{ServiceName ?? "NULL"}'.");
+                // Stopped on every path, so a failed start, open or event loop leaves no session
+                // open.
+                session.Stop();
             }
-
-            var service = session.GetService(ServiceName);
-
-            var request = service.CreateRequest(RequestName);
-            var cid = new CorrelationID();
-
-            request.GetElement("iso1").SetValue(iso1);
-
-            // iso2 is optional; a blank value leaves the element unset.
-            if (!string.IsNullOrWhiteSpace(iso2))
-            {
-                request.GetElement("iso2").SetValue(iso2);
-            }
-
-            session.SendRequest(request, cid);
-
-            var rv = EventLoop(session);
-
-            // Stopped only on the normal path; an exception in the event loop leaves the session
-            // open.
-            session.Stop();
-
-            return rv;
         }
 
         /// <summary>

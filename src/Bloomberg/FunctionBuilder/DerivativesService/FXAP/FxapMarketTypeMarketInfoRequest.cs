@@ -78,8 +78,7 @@ namespace Bloomberg.FunctionBuilder.DerivativesService.FXAP
                 return immediateResult.Result;
             }
 
-            // A timed-out request returns null caller state, and the string test below then falls
-            // through to the empty set.
+            // A timeout, like a failed session start or service open, throws ApiServiceException.
             var response = _fwdService.EndGetMarketInfo(asyncResult, out var callerState);
 
             if (response != null && callerState is string currencyPair &&

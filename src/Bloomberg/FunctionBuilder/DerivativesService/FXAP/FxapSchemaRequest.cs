@@ -47,7 +47,13 @@ namespace Bloomberg.FunctionBuilder.DerivativesService.FXAP
                     functionId,
                     req => req.GetElement("functionName").SetValue(functionId),
                     parser)
-                .ContinueWith(t => functionParameters.AsEnumerable());
+                // A failed or cancelled request rethrows its exception instead of returning a
+                // partial list.
+                .ContinueWith(t =>
+                {
+                    t.GetAwaiter().GetResult();
+                    return functionParameters.AsEnumerable();
+                });
         }
         #endregion
     }

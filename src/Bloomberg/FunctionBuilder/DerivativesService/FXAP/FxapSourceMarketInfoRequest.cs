@@ -83,8 +83,7 @@ namespace Bloomberg.FunctionBuilder.DerivativesService.FXAP
                 return immediateResult.Result;
             }
 
-            // After a timeout the caller state comes back null, so the type test below fails and
-            // the empty set is returned.
+            // A timeout, like a failed session start or service open, throws ApiServiceException.
             var response = _fwdService.EndGetMarketInfo(asyncResult, out var callerState);
 
             if (response != null && callerState is Tuple<string, CurrentParameterEnum> caller)
