@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.Remoting.Messaging;
 using Bloomberg.FunctionBuilder.Common.Interfaces;
 using Bloomberg.FunctionBuilder.Common.Tuples;
 using Bloomberg.FunctionBuilder.DerivativesService.Interfaces;
@@ -93,7 +94,15 @@ namespace Bloomberg.FunctionBuilder.DerivativesService
                 {
                     // The wait is bounded, so a slow lookup returns an empty set instead of
                     // blocking indefinitely.
-                    state.AsyncResult.AsyncWaitHandle.WaitOne(WaitForResultsTimeoutInMs);
+                    if (state.AsyncResult.AsyncWaitHandle.WaitOne(WaitForResultsTimeoutInMs))
+                    {
+                        // A finished call is ended, which rethrows a worker exception into the catch
+                        // below, and its wait handle is closed.
+                        using (state.AsyncResult.AsyncWaitHandle)
+                        {
+                            ((Action<string, ResultAsyncStateInfo<IEnumerable<KeyDescriptionTuple>>>)((AsyncResult)state.AsyncResult).AsyncDelegate).EndInvoke(state.AsyncResult);
+                        }
+                    }
                     if (state.Results != null)
                     {
                         return state.Results;

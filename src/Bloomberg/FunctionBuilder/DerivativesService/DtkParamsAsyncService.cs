@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.Remoting.Messaging;
 using Bloomberg.FunctionBuilder.Common;
 using Bloomberg.FunctionBuilder.Common.Interfaces;
 using Bloomberg.FunctionBuilder.Common.Tuples;
@@ -243,7 +244,7 @@ namespace Bloomberg.FunctionBuilder.DerivativesService
             new KeyDescriptionTuple()
             {
                 Key = "CreditMoneyGamma1bp",
-                Description = "Total sensitivity of a security to delta to 1bp movements of the underlying interest rate curve."
+                Description = "Total sensitivity of a security delta to 100 basis point movements of the underlying CDS curve."
             },
             new KeyDescriptionTuple()
             {
@@ -343,12 +344,12 @@ namespace Bloomberg.FunctionBuilder.DerivativesService
             new KeyDescriptionTuple()
             {
                 Key = "IRMoneyGamma1bp",
-                Description = "Total sensitivity of a security delta to 100 basis point movements of the underlying CDS curve."
+                Description = "Total sensitivity of a security to delta to 1bp movements of the underlying interest rate curve."
             },
             new KeyDescriptionTuple()
             {
                 Key = "MaturityDate",
-                Description = "If the trade has two continuous or european barriers, the upper barrier level"
+                Description = "Maturity date of each security in the portfolio"
             },
             new KeyDescriptionTuple()
             {
@@ -929,8 +930,8 @@ namespace Bloomberg.FunctionBuilder.DerivativesService
         /// </summary>
         public IEnumerable<KeyDescriptionTuple> EndGetValuesOfSet(IAsyncResult asyncResult)
         {
-            // The results are read only through the state object, so this call neither rethrows a
-            // worker exception nor releases the delegate's wait handle.
+            // The results are read only through the state object; a worker exception is logged,
+            // not rethrown.
             return GetServiceCallResults(asyncResult);
         }
 
@@ -951,7 +952,7 @@ namespace Bloomberg.FunctionBuilder.DerivativesService
             // The same state object is passed both as the delegate argument, so GetResults can
             // write into it, and as AsyncState, so GetServiceCallResults can read it back from the
             // handle. The empty callback is there only to fill the parameter; completion is
-            // observed through the wait handle, and EndInvoke is never called.
+            // observed through the wait handle, and GetServiceCallResults calls EndInvoke.
             callerState.AsyncResult = action.BeginInvoke(dtkDealTypeKey, callerState, o => { }, callerState);
             // AsyncResult is assigned after BeginInvoke returns, so the worker must not read it;
             // GetResults only writes Results and leaves this field alone.
@@ -992,10 +993,18 @@ namespace Bloomberg.FunctionBuilder.DerivativesService
                 // empty result.
                 if (result.AsyncState is ResultAsyncStateInfo<IEnumerable<KeyDescriptionTuple>> asyncStateInfo)
                 {
-                    // The boolean from WaitOne is ignored. On a timeout the check below sees
+                    // On a timeout the call is not ended, and the check below sees
                     // Results still null, unless the worker finished in the meantime, and the
                     // caller gets an empty list instead of an error.
-                    asyncStateInfo.AsyncResult.AsyncWaitHandle.WaitOne(WaitForResultsTimeoutInMs);
+                    if (asyncStateInfo.AsyncResult.AsyncWaitHandle.WaitOne(WaitForResultsTimeoutInMs))
+                    {
+                        // A finished call is ended, which rethrows a worker exception into the catch
+                        // below, and its wait handle is closed.
+                        using (asyncStateInfo.AsyncResult.AsyncWaitHandle)
+                        {
+                            ((Action<string, ResultAsyncStateInfo<IEnumerable<KeyDescriptionTuple>>>)((AsyncResult)asyncStateInfo.AsyncResult).AsyncDelegate).EndInvoke(asyncStateInfo.AsyncResult);
+                        }
+                    }
                     // Results is null while the worker is still running or when GetResults threw,
                     // so null is read as "no data".
                     if (asyncStateInfo.Results != null)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.Remoting.Messaging;
 using Bloomberg.FunctionBuilder.Common.Interfaces;
 using Bloomberg.FunctionBuilder.Common.Tuples;
 
@@ -57,7 +58,15 @@ namespace Bloomberg.FunctionBuilder.DerivativesService
                 {
                     // If the wait times out before GetResults has run, Results is still null and
                     // an empty set is returned.
-                    state.AsyncResult.AsyncWaitHandle.WaitOne(WaitForResultsTimeoutInMs);
+                    if (state.AsyncResult.AsyncWaitHandle.WaitOne(WaitForResultsTimeoutInMs))
+                    {
+                        // A finished call is ended, which rethrows a worker exception into the catch
+                        // below, and its wait handle is closed.
+                        using (state.AsyncResult.AsyncWaitHandle)
+                        {
+                            ((Action<ResultAsyncStateInfo<IEnumerable<KeyDescriptionTuple>>>)((AsyncResult)state.AsyncResult).AsyncDelegate).EndInvoke(state.AsyncResult);
+                        }
+                    }
                     if (state.Results != null)
                     {
                         return state.Results;
