@@ -28,13 +28,8 @@ namespace FunctionBuilder.Tests
         [Fact]
         public void FailuresToStartASessionOrOpenAServiceCarryTheirReasons()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var freePort = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-
             var noServer = Service();
-            noServer.Port = freePort;
+            noServer.Port = ServerFixture.FreePort();
             var exception = Assert.Throws<ApiServiceException>(() => noServer.EndGetMarketInfo(noServer.BeginGetMarketInfo("EURUSD"), out _));
             Assert.Equal(ApiServiceExceptionReasonEnum.StartSessionFailed, exception.ApiServiceExceptionReason);
 

@@ -1,6 +1,4 @@
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading.Tasks;
 using Bloomberg.FunctionBuilder.DerivativesService.ApiService.Common;
 using Bloomberg.FunctionBuilder.DerivativesService.ApiService.Enumerations;
@@ -29,12 +27,7 @@ namespace FunctionBuilder.Tests
         [Fact]
         public async Task AFailedRequestIsAnErrorAndNotAnEmptySchema()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var freePort = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-
-            var schema = new FxapSchemaRequest { BaseParamsService = new BaseParamsService { Port = freePort } };
+            var schema = new FxapSchemaRequest { BaseParamsService = new BaseParamsService { Port = ServerFixture.FreePort() } };
             var exception = await Assert.ThrowsAsync<ApiServiceException>(() => schema.PromiseGetFunctionParameters("FXFWD"));
             Assert.Equal(ApiServiceExceptionReasonEnum.StartSessionFailed, exception.ApiServiceExceptionReason);
         }

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using Bloomberglp.Blpapi.StandIn;
 using Xunit;
 
@@ -18,6 +20,18 @@ namespace FunctionBuilder.Tests
         }
 
         public void Dispose() => _server.Stop();
+
+        /// <summary>
+        /// A port that nothing listens on.
+        /// </summary>
+        public static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
     }
 
     [CollectionDefinition("Server")]
