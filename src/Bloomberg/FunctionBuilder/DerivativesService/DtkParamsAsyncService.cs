@@ -21,7 +21,7 @@ namespace Bloomberg.FunctionBuilder.DerivativesService
         /// are public and mutable, so any change made through them shows up in every later lookup
         /// result.
         /// </summary>
-        public static KeyDescriptionTuple[] Kdts1 =
+        public static KeyDescriptionTuple[] DlibParamKdts =
         {
             new KeyDescriptionTuple()
             {
@@ -174,10 +174,10 @@ namespace Bloomberg.FunctionBuilder.DerivativesService
 
         /// <summary>
         /// Parameters for portfolio ("PORT") deals. Some keys, such as "Counterparty" and "Theta",
-        /// also appear in Kdts1 with a different description, so a key's description depends on
-        /// which list it came from.
+        /// also appear in DlibParamKdts with a different description, so a key's description
+        /// depends on which list it came from.
         /// </summary>
-        public static KeyDescriptionTuple[] Kdts2 =
+        public static KeyDescriptionTuple[] MarsParamKdts =
         {
             new KeyDescriptionTuple()
             {
@@ -483,7 +483,7 @@ namespace Bloomberg.FunctionBuilder.DerivativesService
         /// here, so every Description keeps the default value of its type, and callers that display
         /// descriptions must allow for that.
         /// </summary>
-        public static KeyDescriptionTuple[] Kdts3 =
+        public static KeyDescriptionTuple[] SwpmParamKdts =
         {
             new KeyDescriptionTuple()
             {
@@ -898,13 +898,13 @@ namespace Bloomberg.FunctionBuilder.DerivativesService
         /// </summary>
         public static Dictionary<string, KeyDescriptionTuple[]> DtkDealTypes = new Dictionary<string, KeyDescriptionTuple[]>()
         {
-            { "BLAN", Kdts1 },
-            { "CUSIP", Kdts1 },
-            { "PORT", Kdts2 },
-            { "FXFL", Kdts3 },
-            { "FXFX", Kdts3 },
-            { "FLFL", Kdts3 },
-            { "OV", Kdts3 }
+            { "BLAN", DlibParamKdts },
+            { "CUSIP", DlibParamKdts },
+            { "PORT", MarsParamKdts },
+            { "FXFL", SwpmParamKdts },
+            { "FXFX", SwpmParamKdts },
+            { "FLFL", SwpmParamKdts },
+            { "OV", SwpmParamKdts }
         };
 
         /// <summary>
