@@ -64,18 +64,18 @@ namespace Bloomberg.FunctionBuilder.DerivativesService
                 return immediateResult.Result;
             }
 
-            var wcfResponse = _fwdService.EndGetMarketInfo(asyncResult, out var avialableState);
+            var response = _fwdService.EndGetMarketInfo(asyncResult, out var callerState);
             // A timeout, like a failed session start or service open, has thrown ApiServiceException.
-            if (avialableState is string ccyPair &&
+            if (callerState is string ccyPair &&
                 !string.IsNullOrWhiteSpace(ccyPair) &&
-                wcfResponse?.SpotContributors != null && wcfResponse.ForwardMarkets != null)
+                response?.SpotContributors != null && response.ForwardMarkets != null)
             {
                 // This builds, and presumably stores, the cache entry that later calls find in
                 // BeginGetValuesOfSet.
-                var cache = GetFxSpotAndForwardSourcesCacheEntry(wcfResponse, ccyPair);
-                if (cache != null)
+                var cacheEntry = GetFxSpotAndForwardSourcesCacheEntry(response, ccyPair);
+                if (cacheEntry != null)
                 {
-                    return cache.MarketTypes.Select(mt => MarketTypeKdts[mt]);
+                    return cacheEntry.MarketTypes.Select(mt => MarketTypeKdts[mt]);
                 }
             }
 

@@ -223,14 +223,14 @@ namespace Bloomberg.FunctionBuilder.DerivativesService.FXAP
         private IEnumerable<FxFaMarketTypeEnum> GetMarketTypes(MarketInfoResponse marketInfoResponse)
         {
             List<FxFaMarketTypeEnum> marketTypes = new List<FxFaMarketTypeEnum>();
-            List<MarketTypeEnum> tmpTypes = marketInfoResponse.ForwardMarkets.Select(mc => mc.FxMarketType).Distinct().ToList();
+            List<MarketTypeEnum> forwardMarketTypes = marketInfoResponse.ForwardMarkets.Select(mc => mc.FxMarketType).Distinct().ToList();
 
-            if (tmpTypes.Any(mt => mt == MarketTypeEnum.Onshore))
+            if (forwardMarketTypes.Any(mt => mt == MarketTypeEnum.Onshore))
             {
                 marketTypes.Add(FxFaMarketTypeEnum.Onshore);
             }
 
-            if (tmpTypes.Any(mt => mt == MarketTypeEnum.NDF))
+            if (forwardMarketTypes.Any(mt => mt == MarketTypeEnum.NDF))
             {
                 marketTypes.Add(FxFaMarketTypeEnum.NDF);
             }
@@ -238,7 +238,7 @@ namespace Bloomberg.FunctionBuilder.DerivativesService.FXAP
             // Offshore with no Onshore empties the whole list, NDF included. For example, markets
             // {NDF, Offshore} give no market types, while {Onshore, Offshore} give Onshore and
             // Offshore.
-            if (tmpTypes.Any(mt => mt == MarketTypeEnum.Offshore))
+            if (forwardMarketTypes.Any(mt => mt == MarketTypeEnum.Offshore))
             {
                 //Can only display offshore results if onshore results are pressent too.
                 if (marketTypes.Any(mte => mte == FxFaMarketTypeEnum.Onshore))
