@@ -916,11 +916,9 @@ namespace Bloomberg.FunctionBuilder.DerivativesService
             // The begin/end pair follows the classic asynchronous pattern; callers must hand the
             // returned IAsyncResult to EndGetValuesOfSet to read the list, because the lookup
             // result is stored only in the state object carried by that handle.
-            var result = ReadValuesOfSetForDtkServicesAsync(dtkDealTypeKey);
-
             // The handle returned here holds the state object as AsyncState, and EndGetValuesOfSet
             // relies on that to find the results.
-            return result;
+            return ReadValuesOfSetForDtkServicesAsync(dtkDealTypeKey);
         }
 
         /// <summary>

@@ -103,17 +103,15 @@ namespace Bloomberg.FunctionBuilder.DerivativesService
                 return immediateResult.Result;
             }
 
-            // cast statement required (Tuple<string (mnemonic), CurrentParameterEnum>)
+            // The state is a Tuple<string (mnemonic), CurrentParameterEnum>.
             object paramState;
             // paramState is the state object passed to BeginGetMarketInfo, so it carries the
             // upper-cased mnemonic and the parameter that started the request.
             MarketInfoResponse resp = _fwdService.EndGetMarketInfo(asyncResult, out paramState);
 
             // A timeout, like a failed session start or service open, has thrown ApiServiceException.
-            if (resp != null && paramState is Tuple<string, CurrentParameterEnum>)
+            if (resp != null && paramState is Tuple<string, CurrentParameterEnum> localParamState)
             {
-                Tuple<string, CurrentParameterEnum> localParamState = (Tuple<string, CurrentParameterEnum>)paramState;
-
                 // Both lists must be present to build a cache entry; a response missing either
                 // yields the empty set.
                 if (resp.SpotContributors != null && resp.ForwardMarkets != null)
