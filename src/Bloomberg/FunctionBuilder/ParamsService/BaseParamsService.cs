@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Bloomberg.FunctionBuilder.DerivativesService.ApiService;
-using Bloomberg.FunctionBuilder.DerivativesService.ApiService.Common;
-using Bloomberg.FunctionBuilder.DerivativesService.ApiService.Enumerations;
 using Bloomberglp.Blpapi;
 
 namespace Bloomberg.FunctionBuilder.ParamsService
@@ -30,49 +28,30 @@ namespace Bloomberg.FunctionBuilder.ParamsService
         /// </summary>
         public Task PromiseFunctionParameters(string requestName, string functionId, Action<Request> prepare, ResponseMessageHandler handler)
         {
-            return Task.Factory.StartNew(() =>
+            return Task.Factory.StartNew(() => RunInSession(session =>
             {
-                var session = new Session(new SessionOptions { ServerHost = Host, ServerPort = Port });
-                try
+                var request = session.GetService(ServiceUri).CreateRequest(requestName);
+                prepare(request);
+                session.SendRequest(request, new CorrelationID());
+
+                var done = false;
+                while (!done)
                 {
-                    if (!session.Start())
+                    var eventObj = session.NextEvent();
+                    foreach (var msg in eventObj)
                     {
-                        throw new ApiServiceException(ApiServiceExceptionReasonEnum.StartSessionFailed, "Failed to start session.");
-                    }
-
-                    if (!session.OpenService(ServiceUri))
-                    {
-                        throw new ApiServiceException(ApiServiceExceptionReasonEnum.OpenServiceFailed,
-                            $"Failed to open service '{ServiceUri ?? "NULL"}'.");
-                    }
-
-                    var request = session.GetService(ServiceUri).CreateRequest(requestName);
-                    prepare(request);
-                    session.SendRequest(request, new CorrelationID());
-
-                    var done = false;
-                    while (!done)
-                    {
-                        var eventObj = session.NextEvent();
-                        foreach (var msg in eventObj)
+                        if (eventObj.Type == Event.EventType.PARTIAL_RESPONSE || eventObj.Type == Event.EventType.RESPONSE)
                         {
-                            if (eventObj.Type == Event.EventType.PARTIAL_RESPONSE || eventObj.Type == Event.EventType.RESPONSE)
-                            {
-                                handler(msg);
-                            }
-                            else if (eventObj.Type == Event.EventType.SESSION_STATUS && msg.MessageType.ToString().Equals("SessionTerminated"))
-                            {
-                                done = true;
-                            }
+                            handler(msg);
                         }
-                        done |= eventObj.Type == Event.EventType.RESPONSE;
+                        else if (eventObj.Type == Event.EventType.SESSION_STATUS && msg.MessageType.ToString().Equals("SessionTerminated"))
+                        {
+                            done = true;
+                        }
                     }
+                    done |= eventObj.Type == Event.EventType.RESPONSE;
                 }
-                finally
-                {
-                    session.Stop();
-                }
-            });
+            }));
         }
 
         /// <summary>

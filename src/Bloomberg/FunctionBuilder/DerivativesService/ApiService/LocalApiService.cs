@@ -67,22 +67,10 @@ namespace Bloomberg.FunctionBuilder.DerivativesService.ApiService
         /// </summary>
         private MarketInfoResponse GetMarketInfoPrivate(string iso1, string iso2 = null)
         {
-            var so = new SessionOptions { ServerHost = Host, ServerPort = Port };
-            var session = new Session(so);
+            MarketInfoResponse rv = null;
 
-            try
+            RunInSession(session =>
             {
-                if (!session.Start())
-                {
-                    throw new ApiServiceException(ApiServiceExceptionReasonEnum.StartSessionFailed, "Failed to start session.");
-                }
-
-                if (!session.OpenService(ServiceName))
-                {
-                    throw new ApiServiceException(ApiServiceExceptionReasonEnum.OpenServiceFailed,
-                        $"Failed to open service '{ServiceName ?? "NULL"}'.");
-                }
-
                 var service = session.GetService(ServiceName);
 
                 var request = service.CreateRequest(RequestName);
@@ -98,14 +86,10 @@ namespace Bloomberg.FunctionBuilder.DerivativesService.ApiService
 
                 session.SendRequest(request, cid);
 
-                return EventLoop(session);
-            }
-            finally
-            {
-                // Stopped on every path, so a failed start, open or event loop leaves no session
-                // open.
-                session.Stop();
-            }
+                rv = EventLoop(session);
+            });
+
+            return rv;
         }
 
         /// <summary>
